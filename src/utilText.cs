@@ -7,7 +7,7 @@ public class utilText
     //Path:ディレクトリ
     public static void replaceString(string Path, string fName, string oldText, string newText)
     {
-        string fileName = Path + "\\" + fName;
+        string fileName = Path + System.IO.Path.DirectorySeparatorChar + fName;
 
         // A missing file is created holding one empty line.
         if (File.Exists(fileName) == false)
