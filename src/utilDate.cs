@@ -36,16 +36,16 @@ public class utilDate
 
         // lastDate is only checked for emptiness, so any non-empty value must also be eight
         // digits.
-        int yead_old = int.Parse(lastDate.Substring(0, 4));
+        int year_old = int.Parse(lastDate.Substring(0, 4));
         int month_old = int.Parse(lastDate.Substring(4, 2));
         int day_old = int.Parse(lastDate.Substring(6, 2));
 
-        int yead_now = int.Parse(nowDate.Substring(0, 4));
+        int year_now = int.Parse(nowDate.Substring(0, 4));
         int month_now = int.Parse(nowDate.Substring(4, 2));
         int day_now = int.Parse(nowDate.Substring(6, 2));
 
-        DateTime datVal_old = new DateTime(yead_old, month_old, day_old);
-        DateTime datVal_now = new DateTime(yead_now, month_now, day_now);
+        DateTime datVal_old = new DateTime(year_old, month_old, day_old);
+        DateTime datVal_now = new DateTime(year_now, month_now, day_now);
         DateTime datVal_nextDay;
 
         //翌日か比較
